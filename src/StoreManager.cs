@@ -533,7 +533,7 @@ public class StoreManager : MonoBehaviour {
 				for (int j = 0; j < SniperGunsList.Count; j++) {
 					if (gunlist_temp[i].Name.Equals (SniperGunsList[j].name)) {
 
-						SniperGunsList[j].GetComponent<GunItem> ().gunid = i-1;
+						SniperGunsList[j].GetComponent<GunItem> ().gunid = i;
 						SniperGunsList[j].GetComponent<GunItem> ().guntype = gunlist_temp[i].Type.ToString ();
 						SniperGunsList[j].GetComponent<GunItem> ().GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
 						SniperGunsList[j].GetComponent<GunItem> ().damage = gunlist_temp[i].Damage;

@@ -149,6 +149,19 @@ public class StoreTests {
 	}
 
 	[Fact]
+	public void SniperItemsKeepTheirCatalogIndex (){
+		StoreManager store = Open ();
+		PlayerPrefsElite.SetInt ("myMoney", 1000);
+		LobbyScene.Show (store, "Snipers");
+		Assert.Equal (3, Selected (store.SnipersSelectionController).gunid);
+		store.ActivateGun ();
+		Assert.Equal (3, PlayerPrefsElite.GetInt ("PrimaryWeapon"));
+		store.ScrollRight ();
+		store.BuyGun ();
+		Assert.Equal (new [] { 0, 1, 3, 5, 10 }, Owned ());
+	}
+
+	[Fact]
 	public void BuyShotgunNotificationGrantsAndEquipsIt (){
 		StoreManager store = Open ();
 		NotificationCenter.DefaultCenter.PostNotification (store, "BuyShotgun");
