@@ -53,9 +53,10 @@ public class StoreTests {
 		ES2.Save (new List<int> { 0, 6 }, "myWeaponList");
 		store = Open ();
 		AssertSlots (store, 6, 1, 4, 5);
-		Assert.Equal (new [] { 0, 6 }, Owned ());
-		store.MachineGunsSelectionController.ScrollRight ();
-		Assert.True (store.CheckAlreadyBought ());
+		LobbyScene.Show (store, "Pistols");
+		store.ScrollRight ();
+		store.BuyGun ();
+		Assert.Equal (new [] { 0, 6, 7 }, Owned ());
 	}
 
 	[Fact]
