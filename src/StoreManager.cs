@@ -482,7 +482,7 @@ public class StoreManager : MonoBehaviour {
 						
 						MachineGunsList[j].GetComponent<GunItem> ().gunid = i;
 						MachineGunsList[j].GetComponent<GunItem> ().guntype = gunlist_temp[i].Type.ToString ();
-						MachineGunsList[j].GetComponent<GunItem> ().GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
+						MachineGunsList[j].GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
 						MachineGunsList[j].GetComponent<GunItem> ().damage = gunlist_temp[i].Damage;
 						MachineGunsList[j].GetComponent<GunItem> ().accuracy = gunlist_temp[i].Accuracy;
 						MachineGunsList[j].GetComponent<GunItem> ().range = gunlist_temp[i].Range;
@@ -499,7 +499,7 @@ public class StoreManager : MonoBehaviour {
 
 						ShotGunsList[j].GetComponent<GunItem> ().gunid = i;
 						ShotGunsList[j].GetComponent<GunItem> ().guntype = gunlist_temp[i].Type.ToString ();
-						ShotGunsList[j].GetComponent<GunItem> ().GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
+						ShotGunsList[j].GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
 						ShotGunsList[j].GetComponent<GunItem> ().damage = gunlist_temp[i].Damage;
 						ShotGunsList[j].GetComponent<GunItem> ().accuracy = gunlist_temp[i].Accuracy;
 						ShotGunsList[j].GetComponent<GunItem> ().range = gunlist_temp[i].Range;
@@ -517,7 +517,7 @@ public class StoreManager : MonoBehaviour {
 
 						PistolGunsList[j].GetComponent<GunItem> ().gunid = i;
 						PistolGunsList[j].GetComponent<GunItem> ().guntype = gunlist_temp[i].Type.ToString ();
-						PistolGunsList[j].GetComponent<GunItem> ().GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
+						PistolGunsList[j].GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
 						PistolGunsList[j].GetComponent<GunItem> ().damage = gunlist_temp[i].Damage;
 						PistolGunsList[j].GetComponent<GunItem> ().accuracy = gunlist_temp[i].Accuracy;
 						PistolGunsList[j].GetComponent<GunItem> ().range = gunlist_temp[i].Range;
@@ -535,7 +535,7 @@ public class StoreManager : MonoBehaviour {
 
 						SniperGunsList[j].GetComponent<GunItem> ().gunid = i;
 						SniperGunsList[j].GetComponent<GunItem> ().guntype = gunlist_temp[i].Type.ToString ();
-						SniperGunsList[j].GetComponent<GunItem> ().GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
+						SniperGunsList[j].GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
 						SniperGunsList[j].GetComponent<GunItem> ().damage = gunlist_temp[i].Damage;
 						SniperGunsList[j].GetComponent<GunItem> ().accuracy = gunlist_temp[i].Accuracy;
 						SniperGunsList[j].GetComponent<GunItem> ().range = gunlist_temp[i].Range;
@@ -553,7 +553,7 @@ public class StoreManager : MonoBehaviour {
 
 						GrenadeList[j].GetComponent<GunItem> ().gunid = i;
 						GrenadeList[j].GetComponent<GunItem> ().guntype = gunlist_temp[i].Type.ToString ();
-						GrenadeList[j].GetComponent<GunItem> ().GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
+						GrenadeList[j].GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
 						GrenadeList[j].GetComponent<GunItem> ().damage = gunlist_temp[i].Damage;
 						GrenadeList[j].GetComponent<GunItem> ().accuracy = gunlist_temp[i].Accuracy;
 						GrenadeList[j].GetComponent<GunItem> ().range = gunlist_temp[i].Range;
@@ -571,7 +571,7 @@ public class StoreManager : MonoBehaviour {
 
 						KnifeList[j].GetComponent<GunItem> ().gunid = i;
 						KnifeList[j].GetComponent<GunItem> ().guntype = gunlist_temp[i].Type.ToString ();
-						KnifeList[j].GetComponent<GunItem> ().GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
+						KnifeList[j].GetComponent<GunItem> ().weaponname = gunlist_temp[i].Name;
 						KnifeList[j].GetComponent<GunItem> ().damage = gunlist_temp[i].Damage;
 						KnifeList[j].GetComponent<GunItem> ().accuracy = gunlist_temp[i].Accuracy;
 						KnifeList[j].GetComponent<GunItem> ().range = gunlist_temp[i].Range;
